@@ -1,0 +1,9 @@
+using System.Collections;
+
+namespace TraditionalAndSimplifiedChineseConvertor
+{
+    partial class SimpPhraseToTradPhrase
+    {
+        private Hashtable digitHash;
+    }
+}
