@@ -1,9 +1,0 @@
-using System.Collections;
-
-namespace TraditionalAndSimplifiedChineseConvertor
-{
-    partial class SimpPhraseToTradPhrase
-    {
-        private Hashtable digitHash;
-    }
-}
