@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
 
@@ -5,9 +6,21 @@ namespace TraditionalAndSimplifiedChineseConvertor
 {
     public partial class Form1 : Form
     {
+        private ZHConvertor convertor = new ZHConvertor();
+
         public Form1()
         {
             InitializeComponent();
+        }
+
+        private void buttonToSimp_Click(object sender, EventArgs e)
+        {
+            textBoxResult.Text = convertor.convert(textBoxIniString.Text, true);
+        }
+
+        private void buttonToTrad_Click(object sender, EventArgs e)
+        {
+            textBoxResult.Text = convertor.convert(textBoxIniString.Text, false);
         }
     }
 }

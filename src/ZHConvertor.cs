@@ -29,7 +29,7 @@ namespace TraditionalAndSimplifiedChineseConvertor
             else
             {
                 codePoint -= 0x10000;
-                codePoint = (((codePoint & 0xFFC00) + 0xD800000) << 6) + ((codePoint & 0x3FF) + 0xDC00);
+                codePoint = (((codePoint & 0xFFC00) + 0x3600000) << 6) + ((codePoint & 0x3FF) + 0xDC00);
                 byte[] buf = BitConverter.GetBytes(codePoint);
                 Array.Reverse(buf);
                 return new byte[4] { buf[1], buf[0], buf[3], buf[2] };
@@ -77,7 +77,7 @@ namespace TraditionalAndSimplifiedChineseConvertor
                 string key = "";
                 for (int i = 0; i < source.Length; i++)
                 {
-                    key = source.Substring(i, 1);
+                    key = source.Substring(i, char.IsSurrogatePair(source, i) ? 2 : 1);
                     string phrase = "";
                     
                     string lastString = key;
@@ -100,6 +100,7 @@ namespace TraditionalAndSimplifiedChineseConvertor
                                     phrase = this.SimpPhraseToTradPhrase[source.Substring(i, phLen + 1)].ToString();
                                     i = i + phLen;
                                     matchFound = true;
+                                    break;
                                 }                    
                                 if (i + phLen + 1 < source.Length)
                                 {
@@ -122,6 +123,7 @@ namespace TraditionalAndSimplifiedChineseConvertor
                     else
                     {
                         target += this.doConvert(key, codeHash);
+                        i += key.Length - 1;
                     }
                 }
             }
@@ -137,7 +139,9 @@ namespace TraditionalAndSimplifiedChineseConvertor
 
             for (int j = 0; j < source.Length; j++)
             {
-                byte[] utf16Bytes = Encoding.Unicode.GetBytes(source[j].ToString());
+                string character = source.Substring(j, char.IsSurrogatePair(source, j) ? 2 : 1);
+                j += character.Length - 1;
+                byte[] utf16Bytes = Encoding.Unicode.GetBytes(character);
                 string codePoint = "";
                 for (int i = 0; i < utf16Bytes.Length; i = i + 2)
                 {
@@ -150,7 +154,7 @@ namespace TraditionalAndSimplifiedChineseConvertor
                 {
                     if (codeHash[codePoint] == null)
                     {
-                        target = target + source[j].ToString();
+                        target = target + character;
                     }
                     else
                     {
@@ -159,7 +163,7 @@ namespace TraditionalAndSimplifiedChineseConvertor
                 }
                 catch (NullReferenceException)
                 {
-                    target = target + source[j].ToString();
+                    target = target + character;
                 }
             }
             return target;
