@@ -82,9 +82,9 @@ namespace TraditionalAndSimplifiedChineseConvertor
                     
                     string lastString = key;
                     int phLen = 0;
+                    int matchLen = 0;
                     foreach (DictionaryEntry d in this.SimpPhraseToTradPhrase)
                     {
-                        bool matchFound = false;
                         string phValue = d.Key.ToString();
                         for (int k = phLen; k < phValue.Length; k++)
                         {
@@ -97,10 +97,9 @@ namespace TraditionalAndSimplifiedChineseConvertor
                             {
                                 if (this.SimpPhraseToTradPhrase.ContainsKey(source.Substring(i, phLen+1)))
                                 {
+                                    // 记下这个词组，继续找更长的词组
                                     phrase = this.SimpPhraseToTradPhrase[source.Substring(i, phLen + 1)].ToString();
-                                    i = i + phLen;
-                                    matchFound = true;
-                                    break;
+                                    matchLen = phLen;
                                 }                    
                                 if (i + phLen + 1 < source.Length)
                                 {
@@ -111,14 +110,11 @@ namespace TraditionalAndSimplifiedChineseConvertor
                             }
                             
                         }
-                        if (matchFound)
-                        {
-                            break;
-                        }
                     }
                     if (phrase != "")
                     {
                         target += phrase;
+                        i = i + matchLen;
                     }
                     else
                     {

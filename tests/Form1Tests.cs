@@ -73,6 +73,7 @@ namespace TraditionalAndSimplifiedChineseConvertor.Tests
         [InlineData("方面", "方面")]
         [InlineData("以后头发", "以後頭髮")]
         [InlineData("头", "頭")]
+        [InlineData("面对面", "面對面")]
         public void ToTradUsesPhraseTableFirst(string simp, string trad)
         {
             Assert.Equal(trad, ToTrad(simp));
