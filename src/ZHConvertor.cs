@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Text;
-using System.Collections.Concurrent;
 
 namespace TraditionalAndSimplifiedChineseConvertor
 {
@@ -130,8 +129,6 @@ namespace TraditionalAndSimplifiedChineseConvertor
         {
             string target = "";
             Encoding utf16 = System.Text.Encoding.GetEncoding("utf-16");
-
-            byte[] gb2312Bytes = Encoding.Unicode.GetBytes(source);
 
             for (int j = 0; j < source.Length; j++)
             {
