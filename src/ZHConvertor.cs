@@ -13,7 +13,7 @@ namespace TraditionalAndSimplifiedChineseConvertor
         {
             string[] arr = codePointText.Split(',');
 
-            uint codePoint = (uint)Convert.ToInt32(arr[0], 16);
+            uint codePoint = Convert.ToUInt32(arr[0], 16);
             if (codePoint < 0x10000)
             {
                 byte[] buf = BitConverter.GetBytes((short)codePoint);
