@@ -11,9 +11,9 @@ namespace TraditionalAndSimplifiedChineseConvertor
         System.Collections.Hashtable SimpPhraseToTradPhrase = null;
         private byte[] codePointToUtf16Byte(string codePointText)
         {
-            string[] arr = codePointText.Split(',');
+            string[] codePoints = codePointText.Split(',');
 
-            uint codePoint = Convert.ToUInt32(arr[0], 16);
+            uint codePoint = Convert.ToUInt32(codePoints[0], 16);
             if (codePoint < 0x10000)
             {
                 byte[] buf = BitConverter.GetBytes((short)codePoint);
@@ -84,11 +84,11 @@ namespace TraditionalAndSimplifiedChineseConvertor
                     int matchLen = 0;
                     foreach (DictionaryEntry d in this.SimpPhraseToTradPhrase)
                     {
-                        string phValue = d.Key.ToString();
-                        for (int k = phLen; k < phValue.Length; k++)
+                        string phKey = d.Key.ToString();
+                        for (int k = phLen; k < phKey.Length; k++)
                         {
-                            string ch = phValue.Substring(k, 1);
-                            if (key != phValue.Substring(0,1))
+                            string ch = phKey.Substring(k, 1);
+                            if (key != phKey.Substring(0,1))
                             {
                                 break;
                             }
